@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -9,28 +11,50 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Runs the program as Program.Main does, on a thread of its own, with the stand-in library
+/// Runs the program as Program.Main does, on the one UI thread, with the stand-in library
 /// told which displays are connected; calls frmMain's own handlers with its controls as sender.
 /// </summary>
 sealed class Loader : IDisposable
 {
     const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic;
+    static readonly BlockingCollection<ManualResetEvent> starts = new BlockingCollection<ManualResetEvent>();
     public readonly frmMain Form;
-    readonly Thread thread;
+    readonly ManualResetEvent ended = new ManualResetEvent(false);
+
+    /// <summary>The one UI thread: it runs Program.Main once for each Loader, one after another.</summary>
+    static Loader()
+    {
+        var ui = new Thread(() =>
+        {
+            foreach (var ended in starts.GetConsumingEnumerable())
+            {
+                try { typeof(frmMain).Assembly.EntryPoint.Invoke(null, null); }
+                finally { ended.Set(); }
+            }
+        });
+        ui.SetApartmentState(ApartmentState.STA);
+        ui.IsBackground = true;
+        ui.Start();
+    }
 
     public Loader(string displays = "vendor")
     {
         Environment.SetEnvironmentVariable("DDCHELPER_DISPLAYS", displays);
-        thread = new Thread(() => typeof(frmMain).Assembly.EntryPoint.Invoke(null, null));
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
+        starts.Add(ended);
         var until = DateTime.Now.AddSeconds(20);
-        while ((Form = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => !f.IsDisposed)) == null || !Do(() => Form.Visible))
+        while ((Form = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => !f.IsDisposed)) == null || !Shown())
         {
             if (DateTime.Now > until) throw new TimeoutException("the window did not show");
             Thread.Sleep(50);
         }
     }
+
+    /// <summary>
+    /// True once the window shows after frmMain_Load, whose Sleep pumps messages: a call that
+    /// ran inside it would act on a window that is not yet open.
+    /// </summary>
+    bool Shown() => Form.IsHandleCreated && Form.InvokeRequired
+        && Do(() => Form.Visible && !new StackTrace().GetFrames().Any(f => f.GetMethod().Name == "frmMain_Load"));
 
     public T Do<T>(Func<T> f) => (T)Form.Invoke(f);
 
@@ -51,7 +75,7 @@ sealed class Loader : IDisposable
     }
 
     /// <summary>True once the window has closed and Program.Main has returned.</summary>
-    public bool Ended => thread.Join(TimeSpan.FromSeconds(10));
+    public bool Ended => ended.WaitOne(TimeSpan.FromSeconds(10));
 
     /// <summary>
     /// Closes the window if it is open; then takes its ApplicationExit handler off the static
@@ -59,8 +83,8 @@ sealed class Loader : IDisposable
     /// </summary>
     public void Dispose()
     {
-        if (thread.IsAlive) Do(() => { Form.Close(); return 0; });
-        thread.Join();
+        if (!ended.WaitOne(0)) Do(() => { Form.Close(); return 0; });
+        ended.WaitOne();
         Application.ApplicationExit -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Form,
             typeof(frmMain).GetMethod("Application_ApplicationExit", Own));
     }
