@@ -111,6 +111,7 @@ namespace RalviRo
         {
             InitializeComponent();
             mps = new mpXizt_XL2720();
+            GetSettings(Application.StartupPath + "/Setting.ini");
         }
 
         private void btnExitPic_Click(object sender, EventArgs e)
