@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -159,13 +160,14 @@ public class DdcTests
     {
         using (var l = new Loader())
         {
-            var update = typeof(frmMain).GetMethod("UpdateProcess", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var update = typeof(frmMain).GetMethod("UpdateProcess", BindingFlags.Instance | BindingFlags.NonPublic);
             l.Do(() => l.Get<Panel>("pnlUpgrade").Visible = true);
-            var bars = new[] { "picLoading20", "picLoading40", "picLoading60", "picLoading80", "picLoading100" };
+            // BringToFront puts a bar first among the panel's controls.
             string Shown(float percent) => l.Do(() =>
             {
                 update.Invoke(l.Form, new object[] { percent });
-                return l.Get<Label>("lblPercent").Text + " " + string.Join(",", bars.Where(b => l.Get<PictureBox>(b).Visible && l.Get<PictureBox>(b).Parent.Controls.GetChildIndex(l.Get<PictureBox>(b)) == 0));
+                var front = l.Get<Panel>("pnlUpgrade").Controls.OfType<PictureBox>().FirstOrDefault(p => p.Visible);
+                return l.Get<Label>("lblPercent").Text + " " + front?.Name;
             });
             Assert.Equal("40% picLoading40", Shown(45));
             Assert.Equal("100% picLoading100", Shown(150));
