@@ -952,8 +952,7 @@ namespace RalviRo
         }
 
         /// <summary>
-        /// Waits while pumping window messages so the UI keeps redrawing. DateTime ticks are 100
-        /// ns, so the loop ends after p*1000 ticks, i.e. p/10 ms: Sleep(1000) waits about 100 ms.
+        /// Waits p ms while pumping window messages so the UI keeps redrawing.
         /// </summary>
         private void Sleep(int p)
         {
@@ -968,7 +967,7 @@ namespace RalviRo
 
                 dtn = DateTime.Now;
             }
-            while ((dtn.Ticks - now) < p * 1000);
+            while ((dtn.Ticks - now) < p * 10000);
         }
 
         /// <summary>

@@ -156,6 +156,22 @@ public class DdcTests
     }
 
     [Fact]
+    public void SleepPausesForTheMillisecondsAsked()
+    {
+        using (var l = new Loader())
+        {
+            var sleep = typeof(frmMain).GetMethod("Sleep", BindingFlags.Instance | BindingFlags.NonPublic);
+            var waited = l.Do(() =>
+            {
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                sleep.Invoke(l.Form, new object[] { 300 });
+                return watch.ElapsedMilliseconds;
+            });
+            Assert.True(waited >= 300, waited + " ms");
+        }
+    }
+
+    [Fact]
     public void ProgressShowsTheHighestBarReachedAndTheTensDone()
     {
         using (var l = new Loader())
