@@ -1037,8 +1037,8 @@ namespace RalviRo
 
                 Sleep(100);
 
-                // Requests up to 10 bytes into a 3-byte buffer through the length pointer.
-                len[0] = 10;
+                // Requests at most as many bytes as the buffer holds, through the length pointer.
+                len[0] = (byte)cmd_read.Length;
                 fixed (byte* pbuf = cmd_read)
                 {
                     fixed (byte* plen = len)
@@ -1130,7 +1130,7 @@ namespace RalviRo
 
                 Sleep(100);
 
-                len[0] = 20;
+                len[0] = (byte)cmd_read.Length;
                 fixed (byte* pbuf = cmd_read)
                 {
                     fixed (byte* plen = len)
@@ -1207,7 +1207,7 @@ namespace RalviRo
 
                 Sleep(100);
 
-                len[0] = 20;
+                len[0] = (byte)cmd_read.Length;
                 fixed (byte* pbuf = cmd_read)
                 {
                     fixed (byte* plen = len)
@@ -1287,7 +1287,7 @@ namespace RalviRo
 
                 Sleep(100);
 
-                len[0] = 20;
+                len[0] = (byte)cmd_read.Length;
                 fixed (byte* pbuf = cmd_read)
                 {
                     fixed (byte* plen = len)
@@ -1484,7 +1484,7 @@ namespace RalviRo
 
                 Sleep(100);
 
-                len[0] = 20;
+                len[0] = (byte)cmd_read.Length;
                 fixed (byte* pbuf = cmd_read)
                 {
                     fixed (byte* plen = len)
