@@ -773,7 +773,7 @@ namespace RalviRo
             // pictureBox1
             // 
             this.pictureBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.pictureBox1.BackgroundImage = global::RalviRo.Properties.Resources.notice_wrongmodel;
+            this.pictureBox1.BackgroundImage = global::RalviRo.Properties.Resources.notice_moremodel;
             this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.pictureBox1.Location = new System.Drawing.Point(73, 9);
             this.pictureBox1.Name = "pictureBox1";
@@ -831,7 +831,7 @@ namespace RalviRo
             // pictureBox2
             // 
             this.pictureBox2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.pictureBox2.BackgroundImage = global::RalviRo.Properties.Resources.notice_moremodel;
+            this.pictureBox2.BackgroundImage = global::RalviRo.Properties.Resources.notice_wrongmodel;
             this.pictureBox2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.pictureBox2.Location = new System.Drawing.Point(76, 9);
             this.pictureBox2.Name = "pictureBox2";
