@@ -760,7 +760,7 @@ namespace RalviRo
 
             while (retry > 0)
             {
-                byte[] byReadBuff = new byte[5] { 0xCC, 0xE4, 0x00, 0x00, 0x00 };
+                byte[] byReadBuff = new byte[5] { 0xCC, (byte)CMD.GET_MODEL, 0x00, 0x00, 0x00 };
                 byte checksum = 0;
                 int loop;
                 // The checksum starts from three fixed bytes XORed together, then takes the buffer
