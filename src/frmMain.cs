@@ -1328,27 +1328,27 @@ namespace RalviRo
             if (fPercent > 100.0f)
                 fPercent = 100.0f;
             
-            if (((float)fPercent >= 100.0f))
+            if (fPercent >= 100.0f)
             {
                 picLoading100.Visible = true;
                 picLoading100.BringToFront();
             }
-            else if (((float)fPercent >= 80.0f))
+            else if (fPercent >= 80.0f)
             {
                 picLoading80.Visible = true;
                 picLoading80.BringToFront();
             }
-            else if (((float)fPercent >= 60.0f))
+            else if (fPercent >= 60.0f)
             {
                 picLoading60.Visible = true;
                 picLoading60.BringToFront();
             }
-            else if (((float)fPercent >= 40.0f))
+            else if (fPercent >= 40.0f)
             {
                 picLoading40.Visible = true;
                 picLoading40.BringToFront();
             }
-            else if (((float)fPercent >= 20.0f))
+            else if (fPercent >= 20.0f)
             {
                 picLoading20.Visible = true;
                 picLoading20.BringToFront();
@@ -1568,12 +1568,12 @@ namespace RalviRo
             // The helper DLL and kernel driver matching the process bitness are written into the
             // system folder before any DDC call.
             File.WriteAllBytes(sysdir + "/DDCHELPER.dll",
-                               ((int)PCCPUMode == (int)CPUMode.x32) ?
+                               (PCCPUMode == CPUMode.x32) ?
                                RalviRo.Properties.Resources.DDCHelper_x32 :
                                RalviRo.Properties.Resources.DDCHelper_x64);
 
             File.WriteAllBytes(sysdir + "/drivers/ddcdrv.sys",
-                               ((int)PCCPUMode == (int)CPUMode.x32) ?
+                               (PCCPUMode == CPUMode.x32) ?
                                RalviRo.Properties.Resources.DDCDrv_x32 :
                                RalviRo.Properties.Resources.DDCDrv_x64);
 
